@@ -12,7 +12,7 @@ namespace Eldavel.Sail.Local.Client.Windows.Installer.Pages
 
         public override void OnNext()
         {
-            InstallSettings.InstallType = multiUseTerminalRadioButton.IsChecked.Value ? InstallType.MultiUseTerminalSetup : InstallType.SailTerminalOnly;
+            InstallSettings.InstallType = multiUseTerminalRadioButton.IsChecked.Value ? InstallType.MultiUseMachine : InstallType.SailTerminalOnly;
             // Terminal-only installs start at boot by default; AdvancedSettings, when shown,
             // overwrites this with its own checkbox.
             InstallSettings.AutoStartOnBoot = InstallSettings.InstallType == InstallType.SailTerminalOnly;

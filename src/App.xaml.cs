@@ -1,0 +1,6 @@
+namespace Eldavel.Sail.Local.Client.Windows.Installer
+{
+    public partial class App
+    {
+    }
+}
