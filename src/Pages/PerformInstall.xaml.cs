@@ -40,7 +40,7 @@ namespace Eldavel.Sail.Local.Client.Windows.Installer.Pages
 
         void StartLongOperation(string description, Action operation)
         {
-            installProgressBar.Value = (installProgressBar.Value + 1);
+            installProgressBar.Value = installProgressBar.Value + 1;
 
             // ContextIdle runs after rendering, so the bar repaints before the step runs;
             // PushFrame waits here until it completes.
